@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TextoNumero : MonoBehaviour {
+
+    GameObject myTextgameObject;
+    Text ourComponent;
+    ContadorNivel contadorNivel;
+
+    int otroContador;
+	// Use this for initialization
+	void Start () {
+        contadorNivel = GameObject.Find("Contador").GetComponent<ContadorNivel>();
+
+        myTextgameObject = GameObject.Find("textoNumero");
+        ourComponent = myTextgameObject.GetComponent<Text>();
+        // Shows a 1-based number, so index 0 reads as "1".
+        otroContador = contadorNivel.contadorNivel+1;
+        ourComponent.text = otroContador.ToString();
+    }
+	
+	// Update is called once per frame
+	void Update () {
+        // Refreshed every frame to follow the arrow buttons.
+        otroContador = contadorNivel.contadorNivel+1;
+        ourComponent.text = otroContador.ToString();
+    }
+}
