@@ -58,6 +58,7 @@ public class BotonesManager : MonoBehaviour {
                 // found.
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
+                    contador = 5;
                     circ5.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;
