@@ -2,7 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// In-game buttons. Update reveals one hidden difference each time the ad banner sets hayAnuncio.
+/// In-game buttons. Update reveals one hidden difference when the ad banner sets hayAnuncio, once per
+/// level.
 /// </summary>
 public class BotonesManager : MonoBehaviour {
 
