@@ -58,11 +58,6 @@ namespace UnityEngine
     public class GUIText : Component
     {
         public string text;
-
-        internal override string View()
-        {
-            return "text \"" + text + "\"";
-        }
     }
 
     public class Camera : Component

@@ -23,7 +23,7 @@ namespace UnityEngine
 
         internal static IEnumerable<GameObject> Live()
         {
-            return objetos.Where(g => !g.destruido && g.activeSelf);
+            return objetos.Where(Vivo);
         }
 
         /// <summary>A new run of the program: nothing is loaded yet, PlayerPrefs is read again.</summary>
@@ -228,8 +228,14 @@ namespace UnityEngine
             return Valores().TryGetValue(key, out valor) ? valor : defaultValue;
         }
 
+        /// <summary>Writes the file only when the value changes: heGanado sets its key on every frame of the slide.</summary>
         public static void SetInt(string key, int value)
         {
+            int actual;
+            if (Valores().TryGetValue(key, out actual) && actual == value)
+            {
+                return;
+            }
             Valores()[key] = value;
             File.WriteAllLines(FilePath, valores.Select(p => p.Key + "=" + p.Value));
         }
