@@ -2,8 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// In-game buttons. Update reveals one hidden difference when the ad banner sets hayAnuncio, once per
-/// level.
+/// In-game buttons. Update reveals one hidden difference each time the ad banner sets hayAnuncio.
 /// </summary>
 public class BotonesManager : MonoBehaviour {
 
@@ -50,7 +49,8 @@ public class BotonesManager : MonoBehaviour {
         if (cartel.hayAnuncio)
         {
             // contador goes 0 to 4 through the pairs (circulo, circulo5) to (circulo4, circulo9).
-            // A pair whose first circle is already green is skipped, and 5 means the walk is done.
+            // A pair whose first circle is already green is skipped, and a marked pair sets 0 so the
+            // next ad walks again from the first pair.
             if (contador == 0)
             {
                 SpriteRenderer circ = circulo.GetComponent<SpriteRenderer>();
@@ -59,7 +59,6 @@ public class BotonesManager : MonoBehaviour {
                 // found.
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
-                    contador = 5;
                     circ5.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;
@@ -76,7 +75,7 @@ public class BotonesManager : MonoBehaviour {
                 SpriteRenderer circ6 = circulo6.GetComponent<SpriteRenderer>();
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
-                    contador = 5;
+                    contador = 0;
                     circ6.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;
@@ -92,7 +91,7 @@ public class BotonesManager : MonoBehaviour {
                 SpriteRenderer circ7 = circulo7.GetComponent<SpriteRenderer>();
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
-                    contador = 5;
+                    contador = 0;
                     circ7.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;
@@ -104,12 +103,12 @@ public class BotonesManager : MonoBehaviour {
             }
             if (contador == 3)
             {
-                contador = 5;
+                contador = 0;
                 SpriteRenderer circ = circulo3.GetComponent<SpriteRenderer>();
                 SpriteRenderer circ8 = circulo8.GetComponent<SpriteRenderer>();
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
-                    contador = 5;
+                    contador = 0;
                     circ8.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;
@@ -125,7 +124,7 @@ public class BotonesManager : MonoBehaviour {
                 SpriteRenderer circ9 = circulo9.GetComponent<SpriteRenderer>();
                 if (circ.color != new Color(0, 255, 0, 1))
                 {
-                    contador = 5;
+                    contador = 0;
                     circ9.color = new Color(0, 255, 0, 1);
                     circ.color = new Color(0, 255, 0, 1);
                     cartel.hayAnuncio = false;

@@ -27,9 +27,9 @@ public class Cartel_anuncio : MonoBehaviour
     {
         Advertisement.Show ();
         gameObject.SetActive (false);
-        hayAnuncio = true;
-        // solucion2 is only set when the ad is watched after losing, so the reveal never appears
-        // mid-game.
+        // After losing, the ad is for the solution: no hint, so no pair turns green and wins the
+        // lost level. solucion2 is only set then, so the reveal never appears mid-game.
+        hayAnuncio = cuadro1.hePerdido == false;
         if (cuadro1.hePerdido == true) 
         {
             solucion2 = true;

@@ -62,8 +62,12 @@ public class Circulo : MonoBehaviour {
 			circulo1.color = new Color (0, 255, 0, 1);
 			esVerde = true;
 			contadorVerdes = true;
-			// Counter rises on every tap, so re-tapping a green circle counts again.
-			aciertos.contadorAciertos = aciertos.contadorAciertos +1;
+			// The twin is marked below, so its flag still tells whether this difference was found
+			// before: it counts once, on either picture.
+			if (this.circulo2.esVerde == false)
+			{
+				aciertos.contadorAciertos = aciertos.contadorAciertos +1;
+			}
 			SpriteRenderer circulo2 = CirculoUnido.GetComponent<SpriteRenderer>();
 			circulo2.color = new Color (0, 255, 0, 1);
 			this.circulo2.esVerde = true;

@@ -18,14 +18,14 @@ public class Start2 : MonoBehaviour {
 		if (contadorAd == 0) {
 			Advertisement.Show ();
 		}
-		// Count is stored before Update resets it at 3: launches show ad at 0, then 1, 2, reset.
+		// Count is stored before Update resets it after 2: launches show ad at 0, then 1, 2, reset.
 		PlayerPrefs.SetInt("anuncio", contadorAd + 1);
 		contadorNivel = GameObject.Find ("Contador").GetComponent<ContadorNivel> ();
 	}
 
 	// Update is called once per frame
 	void Update () {
-		if (contadorAd >= 3) {
+		if (contadorAd >= 2) {
 			contadorAd = 0;
 			PlayerPrefs.SetInt ("anuncio", 0);
 		}

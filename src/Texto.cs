@@ -10,7 +10,7 @@ public class Texto : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		
+		texto = GetComponent<GUIText>();
 	}
 	
 	// Update is called once per frame

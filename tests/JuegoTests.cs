@@ -73,6 +73,9 @@ public class JuegoTests
         Hacer("tap circulo7");
         Assert.Equal(Verde, Color("circulo2"));
         Assert.Equal("2/5", Texto("Text_aciertos"));
+
+        Hacer("tap circulo1", "tap circulo6");
+        Assert.Equal("2/5", Texto("Text_aciertos"));
         Assert.Equal(new Color(1, 1, 1, 0), Color("circulo3"));
     }
 
@@ -80,8 +83,11 @@ public class JuegoTests
     public void A_miss_costs_a_life_leaves_a_marker_for_0_4_s_and_pulses_the_lives()
     {
         Jugar();
+        GUIText texto = new GameObject("Texto").AddComponent<GUIText>();
+        texto.gameObject.AddComponent<Texto>().cuadro1 = Script<Cuadro1>("Cuadro1");
         Hacer("tap Cuadro1 1440 810");
         Assert.Equal("3", Texto("Text_vidas"));
+        Assert.Equal("3", texto.text);
         Transform marca = Script<Transform>("ErrorIngame(Clone)");
         Assert.Equal(2.94f, marca.position.x, 2);
         Assert.Equal(2.5f, marca.position.y, 2);
@@ -142,7 +148,7 @@ public class JuegoTests
     }
 
     [Fact]
-    public void A_hint_after_the_ad_reveals_one_pair_once_and_the_popup_blocks_misses()
+    public void Each_hint_ad_reveals_the_next_unfound_pair_and_the_popup_blocks_misses()
     {
         Jugar();
         Hacer("tap Ayuda");
@@ -159,8 +165,10 @@ public class JuegoTests
 
         Hacer("tap Ayuda");
         Assert.False(cartel.gameObject.activeSelf);
-        Hacer("click BotonesManager Ayuda", "click Cartel_anuncio Anuncio", "wait 2");
-        Assert.Equal(2, Circulos().Count(c => c == Verde));
+        Hacer("tap circulo7", "click BotonesManager Ayuda", "click Cartel_anuncio Anuncio", "wait 2");
+        Assert.Equal(6, Circulos().Count(c => c == Verde));
+        Assert.Equal(Verde, Color("circulo8"));
+        Assert.False(cartel.hayAnuncio);
     }
 
     [Fact]
@@ -179,15 +187,17 @@ public class JuegoTests
     public void The_solution_after_losing_shows_every_difference_and_pins_the_panel()
     {
         Jugar();
-        Hacer("tap circulo1", "tap Cuadro1", "tap Cuadro1", "tap Cuadro1", "tap Cuadro1", "wait 120");
+        Hacer("tap circulo1", "tap circulo2", "tap circulo3", "tap circulo4", "tap Cuadro1", "tap Cuadro1", "tap Cuadro1", "tap Cuadro1", "wait 120");
         Hacer("click BotonesManager Solucion");
         Assert.True(Script<Cuadro1>("Cuadro1").cartel.gameObject.activeSelf);
         Assert.DoesNotContain(Azul, Circulos());
 
         Hacer("click Cartel_anuncio Anuncio", "wait 1");
         Assert.All(Circulos(), c => Assert.True(c == Verde || c == Azul));
-        Assert.Equal(Azul, Color("circulo3"));
+        Assert.Equal(Azul, Color("circulo5"));
         Assert.Equal(Verde, Color("circulo6"));
+        Assert.False(Script<heGanado>("heGanado").he_Ganado);
+        Assert.Equal(-1, Guardado("0"));
         Assert.Equal(new Color(1, 1, 1, 1), Color("Cuadro1"));
         Assert.Equal(new Color(1, 1, 1, 1), Color("Cuadro2"));
         Assert.Equal(new Vector3(0, 377, 0), Script<Transform>("btn_heperdido").localPosition);
