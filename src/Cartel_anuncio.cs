@@ -27,12 +27,16 @@ public class Cartel_anuncio : MonoBehaviour
     {
         Advertisement.Show ();
         gameObject.SetActive (false);
-        // After losing, the ad is for the solution: no hint, so no pair turns green and wins the
-        // lost level. solucion2 is only set then, so the reveal never appears mid-game.
-        hayAnuncio = cuadro1.hePerdido == false;
+        // solucion2 is only set when the ad is watched after losing, so the reveal never appears
+        // mid-game. hayAnuncio only before that: after losing, no hint pair turns green to win the
+        // lost level.
         if (cuadro1.hePerdido == true) 
         {
             solucion2 = true;
+        }
+        else
+        {
+            hayAnuncio = true;
         }
     }
     public void Atras()
