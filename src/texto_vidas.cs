@@ -10,17 +10,13 @@ public class texto_vidas : MonoBehaviour
     private Text ourComponent;
     public Cuadro1 cuadro1;
 
-    public texto_vidas()
-    {
-    }
-
     // Start is called before the first frame update
     void Start()
     {
         // Looked up by name once; Start fails if no active object is called "Text_vidas" or it has
         // no Text.
         myTextgameObject = GameObject.Find("Text_vidas");
-        ourComponent = (Text)myTextgameObject.GetComponent<Text>();
+        ourComponent = myTextgameObject.GetComponent<Text>();
 
         ourComponent.text = cuadro1.vidas.ToString();
     }
