@@ -16,8 +16,7 @@ public class Error : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (mover == true) {
-			Vector3 size = gameObject.transform.localScale;
-			if (size.x >= 1.4f) {
+			if (gameObject.transform.localScale.x >= 1.4f) {
 				escala = true;
 			}
 			// Checked before growing so the pulse ends once shrinking drops below 1.2.

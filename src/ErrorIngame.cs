@@ -15,9 +15,8 @@ public class ErrorIngame : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		Vector3 size = transform.position;
 		// Only animates while inside the bounds x >= -9 and y >= -5.
-		if (size.x >= -9) {
+		if (transform.position.x >= -9) {
 			if (transform.position.y >= -5) {
 				transform.localScale += new Vector3 (0.04f, 0.04f, 0);
 				time -= Time.deltaTime;

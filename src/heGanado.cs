@@ -33,8 +33,7 @@ public class heGanado : MonoBehaviour {
 		// Requires all five contadorVerdes flags, not the tap count.
 		if (circulo1.contadorVerdes == true && circulo2.contadorVerdes == true && circulo3.contadorVerdes == true && circulo4.contadorVerdes == true && circulo5.contadorVerdes == true) {
 			he_Ganado = true;
-			Vector3 size = transform.localPosition;
-			if (size.y > -80 ) {
+			if (transform.localPosition.y > -80 ) {
 				transform.position = transform.position + new Vector3 (0, -6);
 				if (transform.localPosition.y > 8.5f)
 				{
