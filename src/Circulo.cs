@@ -23,19 +23,19 @@ public class Circulo : MonoBehaviour {
     void Start () {
 
 		this.gameObject.transform.localScale = new Vector3(1.2f,1.2f,1);
-		SpriteRenderer circulo1 = GetComponent<SpriteRenderer>();
+		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
 		// Starts fully transparent so the difference stays hidden until tapped or revealed.
-		circulo1.color = new Color (1,1,1,0);
+		sprite.color = new Color (1,1,1,0);
         haySonido = PlayerPrefs.GetInt("volumen");
 	}
 	
 	// Update is called once per frame
 	void Update () {
 
-		SpriteRenderer circulo1 = GetComponent<SpriteRenderer>();
-		// Color components run 0 to 1, so 255 clamps to 1 and this still matches the green set on
-		// tap, catching a pair marked from the other picture.
-		if (circulo1.color == new Color (0, 255, 0, 1)){
+		SpriteRenderer sprite = GetComponent<SpriteRenderer>();
+		// The green set on tap, here or on the twin, is this exact Color, so the match catches a pair
+		// marked from the other picture.
+		if (sprite.color == new Color (0, 255, 0, 1)){
 			esVerde = true;
 			contadorVerdes = true;
 		}
@@ -43,8 +43,7 @@ public class Circulo : MonoBehaviour {
 		if(botonesManager.solucion == true && cartel.solucion2 == true && esVerde == false)
 		{
 			this.gameObject.transform.localScale = new Vector3(1.0f,1.0f,0);
-			SpriteRenderer circulo2 = GetComponent<SpriteRenderer>();
-			circulo2.color = new Color (0, 0, 255, 1);
+			sprite.color = new Color (0, 0, 255, 1);
 		}
 		if (esVerde == true ) {
 			// Shrinks about 0.008 per frame from 1.2 to 0.8, roughly 50 frames.
@@ -58,8 +57,8 @@ public class Circulo : MonoBehaviour {
 	{
 		if (cuadro1.hePerdido == false) 
 		{
-			SpriteRenderer circulo1 = GetComponent<SpriteRenderer>();
-			circulo1.color = new Color (0, 255, 0, 1);
+			SpriteRenderer sprite = GetComponent<SpriteRenderer>();
+			sprite.color = new Color (0, 255, 0, 1);
 			esVerde = true;
 			contadorVerdes = true;
 			// The twin is marked below, so its flag still tells whether this difference was found
@@ -68,8 +67,8 @@ public class Circulo : MonoBehaviour {
 			{
 				aciertos.contadorAciertos = aciertos.contadorAciertos +1;
 			}
-			SpriteRenderer circulo2 = CirculoUnido.GetComponent<SpriteRenderer>();
-			circulo2.color = new Color (0, 255, 0, 1);
+			SpriteRenderer spriteUnido = CirculoUnido.GetComponent<SpriteRenderer>();
+			spriteUnido.color = new Color (0, 255, 0, 1);
 			this.circulo2.esVerde = true;
 			this.circulo2.contadorVerdes = true;
 

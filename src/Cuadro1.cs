@@ -40,28 +40,22 @@ public class Cuadro1 : MonoBehaviour {
 		// Checked every frame, so lives from either picture count; dimming shows the loss.
 		if (vidas <= 0) {
 			hePerdido = true;
-			SpriteRenderer circulo1 = GetComponent<SpriteRenderer>();
-			circulo1.color = new Color (1, 1, 1, 0.5f);
-			SpriteRenderer circulo2 = cuadro2.GetComponent<SpriteRenderer>();
-			circulo2.color = new Color (1, 1, 1, 0.5f);
+			spriteRenderer.color = new Color (1, 1, 1, 0.5f);
+			cuadro2.GetComponent<SpriteRenderer>().color = new Color (1, 1, 1, 0.5f);
 
 			// After the solution is requested, full brightness returns so the blue reveal is
 			// visible.
 			if (botonesManager.solucion == true) 
 			{
-				SpriteRenderer circulo3 = GetComponent<SpriteRenderer>();
-				circulo3.color = new Color (1, 1, 1, 1);
-				SpriteRenderer circulo4 = cuadro2.GetComponent<SpriteRenderer>();
-				circulo4.color = new Color (1, 1, 1, 1);
+				spriteRenderer.color = new Color (1, 1, 1, 1);
+				cuadro2.GetComponent<SpriteRenderer>().color = new Color (1, 1, 1, 1);
 			}
 
 		}
 		if (heGanado.he_Ganado == true) 
 		{
-			SpriteRenderer circulo1 = GetComponent<SpriteRenderer>();
-			circulo1.color = new Color (1, 1, 1, 0.5f);
-			SpriteRenderer circulo2 = cuadro2.GetComponent<SpriteRenderer>();
-			circulo2.color = new Color (1, 1, 1, 0.5f);
+			spriteRenderer.color = new Color (1, 1, 1, 0.5f);
+			cuadro2.GetComponent<SpriteRenderer>().color = new Color (1, 1, 1, 0.5f);
             
 		}
         contador_imagen = contadorNivel.contadorNivel;
