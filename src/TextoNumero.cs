@@ -7,7 +7,7 @@ public class TextoNumero : MonoBehaviour {
     Text ourComponent;
     ContadorNivel contadorNivel;
 
-    int otroContador;
+    int numeroNivel;
 	// Use this for initialization
 	void Start () {
         contadorNivel = GameObject.Find("Contador").GetComponent<ContadorNivel>();
@@ -15,14 +15,14 @@ public class TextoNumero : MonoBehaviour {
         myTextgameObject = GameObject.Find("textoNumero");
         ourComponent = myTextgameObject.GetComponent<Text>();
         // Shows a 1-based number, so index 0 reads as "1".
-        otroContador = contadorNivel.contadorNivel+1;
-        ourComponent.text = otroContador.ToString();
+        numeroNivel = contadorNivel.contadorNivel+1;
+        ourComponent.text = numeroNivel.ToString();
     }
 	
 	// Update is called once per frame
 	void Update () {
         // Refreshed every frame to follow the arrow buttons.
-        otroContador = contadorNivel.contadorNivel+1;
-        ourComponent.text = otroContador.ToString();
+        numeroNivel = contadorNivel.contadorNivel+1;
+        ourComponent.text = numeroNivel.ToString();
     }
 }
